@@ -1,0 +1,2 @@
+// A stand-in for the engine's UI namespace.
+namespace UnityEngine.UI { }
