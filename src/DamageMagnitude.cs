@@ -48,15 +48,14 @@ public class DamageMagnitude : MonoBehaviour {
             }
 
             source.pitch = Random.Range(lowPitchRange, highPitchRange);
-            // This is the clip volume, not pitch: a hit at 8 plays at 1.6.
-            var hitPitch = collision.relativeVelocity.magnitude * velToVol;
+            var hitVolume = collision.relativeVelocity.magnitude * velToVol;
             if (collision.relativeVelocity.magnitude < velocityClipSplit)
             {
-                source.PlayOneShot(crashSoft, hitPitch);
+                source.PlayOneShot(crashSoft, hitVolume);
             }
             else
             {
-                source.PlayOneShot(crashHard, hitPitch);
+                source.PlayOneShot(crashHard, hitVolume);
             }
 
             ContactPoint contact = collision.contacts[0];
